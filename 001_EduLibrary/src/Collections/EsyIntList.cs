@@ -1,0 +1,13 @@
+namespace Edu.Library.Collections
+{
+    public class EsyIntList : EsyList<int>
+    {
+        public EsyIntList()
+        {
+        }
+
+        public EsyIntList(IEnumerable<int> values) : base(values)
+        {
+        }
+    }
+}

@@ -1,0 +1,38 @@
+namespace Edu.WinForms.EsyWin.Forms
+{
+  public partial class InputIntDialog : Form
+  {
+
+    public InputIntDialog()
+    {
+      InitializeComponent();
+    }
+
+    private void InputIntDialog_Load(object sender, EventArgs e)
+    {
+      // Replaces the default 0 to 100 range before input, so typed values are not clamped to it.
+      this.numericUpDown.Minimum = long.MinValue;
+      this.numericUpDown.Maximum = long.MaxValue;
+    }
+    #region Dialog Functions
+    public int ReadInteger(string message)
+    {
+      this.labelMessage.Text = message;
+      this.ShowDialog();
+      return (int) this.numericUpDown.Value;
+    }
+    #endregion
+
+    private void buttonOK_Click(object sender, EventArgs e)
+    {
+      this.Hide();
+    }
+    /// <summary>
+    /// Stop throws instead of hiding, so no value is returned.
+    /// </summary>
+    private void buttonStop_Click(object sender, EventArgs e)
+    {
+      throw new Exception("Stop!");
+    }
+  }
+}
