@@ -29,7 +29,7 @@ namespace Edu.Library
 
         public static void ClearTextArea()
         {
-            InOut.Clear();
+            InOut.ClearTextArea();
         }
 
         /// <summary>
@@ -531,10 +531,9 @@ namespace Edu.Library
                 Rotate(-90, right);
             }
 
-            // The turtle walks back along the stepped side, edge2 pixels, but it took edge2 + 1
-            // one-pixel steps, so it ends one pixel short of its start.
+            // The turtle walks back along the stepped side: edge2 + 1 one-pixel steps.
             Rotate(-90, right);
-            FD(edge2);
+            FD(edge2 + 1);
             Rotate(90, right);
         }
 
@@ -544,29 +543,29 @@ namespace Edu.Library
             // height by that much.
             var tanGamma = Math.Tan(Math.PI / 3);
 
-            // Integer halving; for an odd edge, the steps total edge - 1 while the return walk is
-            // edge pixels. The right parameter is not used; turns always go right.
+            // Integer halving; for an odd edge, the steps total edge - 1, and the return walk
+            // matches them.
             for (int i = 0; i < edge / 2; i++)
             {
                 // The rising half has heights 1 to edge/2 times tan 60; the falling half mirrors
                 // it.
                 FDBK((i + 1) * tanGamma);
-                RT(90);
+                Rotate(90, right);
                 FD(1);
-                LT(90);
+                Rotate(-90, right);
             }
 
             for (int i = edge / 2; i > 0; i--)
             {
                 FDBK(i * tanGamma);
-                RT(90);
+                Rotate(90, right);
                 FD(1);
-                LT(90);
+                Rotate(-90, right);
             }
 
-            LT(90);
-            FD(edge);
-            RT(90);
+            Rotate(-90, right);
+            FD(edge / 2 * 2);
+            Rotate(90, right);
         }
 
         /// <summary>

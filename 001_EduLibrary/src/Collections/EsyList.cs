@@ -3,7 +3,7 @@ using System.Collections;
 namespace Edu.Library.Collections
 {
     /// <summary>
-    /// List wrapper whose indexer is 1-based for beginners. RemoveAt still takes a 0-based index.
+    /// List wrapper whose indexer and RemoveAt are 1-based for beginners.
     /// </summary>
     public class EsyList<T> : IEnumerable<T>
     {
@@ -37,7 +37,7 @@ namespace Edu.Library.Collections
 
         public void RemoveAt(int index)
         {
-            _list.RemoveAt(index);
+            _list.RemoveAt(index - 1);
         }
 
         public void Clear()

@@ -86,9 +86,9 @@ namespace Edu.Library.Logo
                 var radAngle = Math.Asin(dx / c);
                 if (dy < 0)
                 {
-                    // Mirrors into the lower half. For example, dx 1 and dy -1 give 45 + 90 = 135
-                    // degrees, which matches atan2(dx, dy).
-                    radAngle = radAngle + Math.Sign(radAngle) * Math.PI / 2;
+                    // Mirrors into the lower half. For example, dx 1 and dy -2 give 180 - 26.57 =
+                    // 153.43 degrees, which matches atan2(dx, dy).
+                    radAngle = Math.Sign(radAngle) * Math.PI - radAngle;
                 }
 
                 _alpha = (float)EsyMath.RadToDeg(radAngle);
@@ -278,8 +278,8 @@ namespace Edu.Library.Logo
         }
 
         /// <summary>
-        /// Builds the arrow-head outline on a MemberwiseClone. The clone starts with the same Lines
-        /// list object, so its drawn lines are added to this turtle's list too.
+        /// Builds the arrow-head outline on a MemberwiseClone. The clone gets a new, empty Lines list,
+        /// so only the outline is returned and this turtle's lines stay as they are.
         /// </summary>
         public List<Line> GetTurtleLines(int size = 15, Color? color1 = null, Color? color2 = null)
         {
@@ -287,6 +287,7 @@ namespace Edu.Library.Logo
             color2 ??= Color.Black;
 
             var t = Clone();
+            t.CS();
             t.PC(color1.Value);
             t.PD();
             t.LT(90);

@@ -33,7 +33,7 @@ namespace Edu.WinForms.EsyWin.Forms
 
     private void buttonOK_Click(object sender, EventArgs e)
     {
-      this.Hide();
+      this.DialogResult = DialogResult.OK;
     }
     private void buttonStop_Click(object sender, EventArgs e)
     {

@@ -25,7 +25,7 @@ namespace Edu.WinForms.EsyWin.Forms
 
     private void buttonOK_Click(object sender, EventArgs e)
     {
-      this.Hide();
+      this.DialogResult = DialogResult.OK;
     }
     /// <summary>
     /// Stop throws instead of hiding, so no value is returned.

@@ -90,7 +90,6 @@ partial class InputTextDialog
     textBoxInput.Location = new Point(11, 67);
     textBoxInput.MaxLength = 256;
     textBoxInput.Name = "textBoxInput";
-    textBoxInput.PlaceholderText = "Write the text here";
     textBoxInput.Size = new Size(774, 45);
     textBoxInput.TabIndex = 0;
     // 

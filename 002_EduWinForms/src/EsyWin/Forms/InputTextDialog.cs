@@ -14,8 +14,8 @@ namespace Edu.WinForms.EsyWin.Forms
     }
     #region Dialog Functions
     /// <summary>
-    /// Hide on OK ends ShowDialog without disposing, so the typed text (at most 256 characters) is
-    /// still readable.
+    /// OK's DialogResult ends ShowDialog without disposing, so the typed text (at most 256
+    /// characters) is still readable.
     /// </summary>
     public string ReadText(string message)
     {
@@ -32,7 +32,7 @@ namespace Edu.WinForms.EsyWin.Forms
 
     private void buttonOK_Click(object sender, EventArgs e)
     {
-      this.Hide();
+      this.DialogResult = DialogResult.OK;
     }
     private void buttonStop_Click(object sender, EventArgs e)
     {
