@@ -31,24 +31,31 @@ namespace Edu.Tests
     {
       var pending = new Queue<Func<Form, string>>(answers);
       Form answered = null;
+      Button target = null;
       var clicked = DateTime.MinValue;
       using var timer = new System.Windows.Forms.Timer { Interval = 200 };
       timer.Tick += (sender, e) =>
       {
         var dialog = Application.OpenForms.OfType<Form>().LastOrDefault(form => form.Modal && form.Visible);
         if (dialog == null) return;
-        if (dialog != answered && pending.Count > 0)
+        if (dialog != answered)
         {
+          if (pending.Count == 0)
+          {
+            // A dialog that the test did not expect: closed, so that the test fails, not hangs.
+            dialog.Close();
+            return;
+          }
           answered = dialog;
-          Click(Find<Button>(dialog, pending.Dequeue()(dialog)));
-          clicked = DateTime.Now;
+          target = Find<Button>(dialog, pending.Dequeue()(dialog));
         }
-        else if (dialog == answered && DateTime.Now - clicked > TimeSpan.FromSeconds(2))
+        else if (DateTime.Now - clicked < TimeSpan.FromSeconds(2))
         {
-          // The click came before the dialog was on the screen: a second one.
-          Click(dialog.AcceptButton as Button ?? Find<Button>(dialog, "buttonOK"));
-          clicked = DateTime.Now;
+          return;
         }
+        // A click that came before the dialog was on the screen is made again.
+        Click(target);
+        clicked = DateTime.Now;
       };
       timer.Start();
       Find<TextBox>(Form, "textBoxCode").Text = program;

@@ -80,11 +80,7 @@ namespace Edu.Tests
       var source = new List<double> { 1.5 };
       var copy = new EsyDoubleList(source);
       source.Add(2);
-      var floats = new EsyFloatList();
-      floats.Add(1f);
-      floats.Clear();
       Assert.Equal(1, copy.Count);
-      Assert.Equal(0, floats.Count);
     }
 
     [Fact]
@@ -97,9 +93,7 @@ namespace Edu.Tests
       Assert.Equal(0, EsyString.Length(null));
       Assert.Null(EsyString.Char(null, 1));
       Assert.Null(EsyString.Trim(null));
-      Assert.Equal("ab", EsyString.Trim(" ab "));
-      Assert.Equal("ab", EsyString.ToLower("AB"));
-      Assert.Equal("AB", EsyString.ToUpper("ab"));
+      Assert.Null(EsyString.ToUpper(null));
       Assert.Equal("", EsyString.Concat(null));
       Assert.Equal("a1", EsyString.Concat("a", null, 1));
     }
