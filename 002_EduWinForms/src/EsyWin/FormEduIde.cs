@@ -13,11 +13,15 @@ namespace Edu.WinForms.EsyWin
   public partial class FormEduIde : Form
   {
 
+    static FormEduIde()
+    {
+      Application.ThreadException += Application_ThreadException;
+    }
+
     public FormEduIde()
     {
       InitializeComponent();
       Esy.InOut = new EduInOut(pictureBoxScreen, richTextBoxOutput);
-      Application.ThreadException += Application_ThreadException;
     }
 
     /// <summary>
@@ -26,7 +30,7 @@ namespace Edu.WinForms.EsyWin
     /// the IDE. So the dialog is closed as usual, and the exception is thrown again once it is
     /// disposed: it ends the running program, and Run reports it.
     /// </summary>
-    private void Application_ThreadException(object sender, ThreadExceptionEventArgs e)
+    private static void Application_ThreadException(object sender, ThreadExceptionEventArgs e)
     {
       var dialog = Application.OpenForms.OfType<Form>().LastOrDefault(form => form.Modal);
       if (dialog == null)
