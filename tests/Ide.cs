@@ -31,7 +31,7 @@ namespace Edu.Tests
     {
       var pending = new Queue<Func<Form, string>>(answers);
       Form answered = null;
-      Button target = null;
+      Func<Form, string> answer = null;
       var clicked = DateTime.MinValue;
       using var timer = new System.Windows.Forms.Timer { Interval = 200 };
       timer.Tick += (sender, e) =>
@@ -47,14 +47,14 @@ namespace Edu.Tests
             return;
           }
           answered = dialog;
-          target = Find<Button>(dialog, pending.Dequeue()(dialog));
+          answer = pending.Dequeue();
         }
         else if (DateTime.Now - clicked < TimeSpan.FromSeconds(2))
         {
           return;
         }
-        // A click that came before the dialog was on the screen is made again.
-        Click(target);
+        // An answer that came before the dialog was on the screen is given again.
+        Click(Find<Button>(dialog, answer(dialog)));
         clicked = DateTime.Now;
       };
       timer.Start();
@@ -69,10 +69,18 @@ namespace Edu.Tests
     /// </summary>
     public string Output => Find<RichTextBox>(Form, "richTextBoxOutput").Text.Replace("\r", "").TrimEnd('\n');
 
-    static void Click(Control control)
+    static Process Click(Control control, string then = "")
     {
       var center = control.PointToScreen(new Point(control.Width / 2, control.Height / 2));
-      Process.Start("xdotool", $"mousemove {center.X} {center.Y} click 1");
+      return Process.Start("xdotool", $"mousemove {center.X} {center.Y} click 1 {then}");
+    }
+
+    /// <summary>
+    /// Clicks into the control and types the text over what it holds, as a person would.
+    /// </summary>
+    public static void Type(Control control, string text)
+    {
+      Click(control, "key ctrl+a type " + text).WaitForExit();
     }
 
     /// <summary>

@@ -87,6 +87,8 @@ namespace Edu.Tests
         dialog => { Ide.Find<RadioButton>(dialog, "radioButtonTrue").Checked = true; return "buttonOK"; });
       Assert.Equal("Ada36True", output);
       Assert.Equal("False", ide.Run("Esy.Write(Esy.ReadBoolean(\"Sure?\"));", dialog => "buttonOK"));
+      Assert.Equal("2147483647", ide.Run("Esy.Write(Esy.ReadInteger(\"Big?\"));",
+        dialog => { Ide.Type(Ide.Find<NumericUpDown>(dialog, "numericUpDown"), "3000000000"); return "buttonOK"; }));
 
       Assert.Equal("Stop!", ide.Run("var n = Esy.ReadInteger(\"Number?\"); Esy.Write(n * 2);", dialog => "buttonStop"));
       Assert.True(ide.Form.Enabled);

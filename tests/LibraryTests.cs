@@ -136,6 +136,9 @@ namespace Edu.Tests
       Assert.Equal(new[] { "Denominator", "Numerator" }, properties.Select(p => p.Name).OrderBy(n => n));
       Assert.Same(properties, ReflectionHelper.GetProperties("Edu.Library.Mathematics.Fraction"));
       Assert.Contains(ReflectionHelper.GetMethods("Edu.Library.Mathematics.Fraction", library), m => m.Name == "Simplify");
+      // Looked up again after being cached.
+      Assert.NotNull(ReflectionHelper.TryGetProperties("Edu.Library.Mathematics.Fraction", library));
+      Assert.NotNull(ReflectionHelper.TryGetMethods("Edu.Library.Mathematics.Fraction", library));
       Assert.Empty(ReflectionHelper.GetProperties("Edu.Library.Missing", library));
       Assert.Empty(ReflectionHelper.GetMethods(" ", library));
     }

@@ -35,9 +35,8 @@ namespace Edu.Library.Helpers
 
         public static string LastChar(string value)
         {
-            // An empty string yields index 0, which throws, and a null value throws here before
-            // Char's null check is reached.
-            return Char(value, value.Length);
+            // A null value gives null, as in Char; an empty string yields index 0, which throws.
+            return Char(value, Length(value));
         }
 
         public static string Trim(string value)

@@ -52,8 +52,8 @@ namespace Edu.Library.Helpers
                 // An unknown type makes LoadType return null, and the resulting exception is
                 // caught below, so the caller gets null.
                 List<PropertyInfo> props = LoadType(typeName, assemblies).GetProperties().ToList();
-                // Add throws on a duplicate name, which then returns null through the catch.
-                _properties.Add(typeName, props);
+                // A repeated lookup replaces the cached list.
+                _properties[typeName] = props;
                 return props;
             }
             catch (Exception ex)
@@ -95,7 +95,7 @@ namespace Edu.Library.Helpers
                 }
 
                 List<MethodInfo> methods = LoadType(typeName, assemblies).GetMethods().ToList();
-                _methods.Add(typeName, methods);
+                _methods[typeName] = methods;
                 return methods;
             }
             catch (Exception ex)

@@ -10,9 +10,10 @@ namespace Edu.WinForms.EsyWin.Forms
 
     private void InputIntDialog_Load(object sender, EventArgs e)
     {
-      // Replaces the default 0 to 100 range before input, so typed values are not clamped to it.
-      this.numericUpDown.Minimum = long.MinValue;
-      this.numericUpDown.Maximum = long.MaxValue;
+      // Replaces the default 0 to 100 range with the int range before input, so a typed value is
+      // clamped only to what ReadInteger can return.
+      this.numericUpDown.Minimum = int.MinValue;
+      this.numericUpDown.Maximum = int.MaxValue;
     }
     #region Dialog Functions
     public int ReadInteger(string message)
