@@ -503,7 +503,7 @@ namespace Edu.Library
 
             // gamma is the angle from the edge2 direction back to the hypotenuse. For edges 3 and
             // 4, phi is atan(0.75), about 36.87 degrees, so gamma is about 53.13 degrees.
-            var phi = Math.Atan((double)edge1 / (double)edge2);
+            var phi = Math.Atan((double)edge1 / edge2);
             var gamma = 90 - Mathematics.EsyMath.RadToDeg(phi);
             Rotate(-gamma, right);
             // The hypotenuse is drawn out and back along the same path, so the turtle returns to
@@ -518,7 +518,7 @@ namespace Edu.Library
         public static void FillHalfRectangle(int edge1, int edge2, bool right = true)
         {
             // Nebenkathetas
-            var m = (double)edge1 / (double)edge2;
+            var m = (double)edge1 / edge2;
             // The loop runs edge2 + 1 times, including a zero-length stroke at the tip. The
             // strokes shrink linearly from edge1 to 0; for example, with edge1 8 and edge2 4, the
             // lengths are 8, 6, 4, 2, 0.

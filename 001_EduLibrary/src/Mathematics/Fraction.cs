@@ -99,7 +99,7 @@ namespace Edu.Library.Mathematics
         {
             Clone().Simplify();
             // The value as a double, so equal fractions such as 1/2 and 2/4 hash alike.
-            return ((double) Numerator / (double) Denominator).GetHashCode();
+            return ((double) Numerator / Denominator).GetHashCode();
         }
 
         public Fraction Clone()
