@@ -609,15 +609,15 @@ namespace Edu.Library
         private const string HALFDOT = "1/2.";
         private const string FOURTH = "1/4";
         private const string FOURTHDOT = "1/4.";
-        private const string EIGHT = "1/8";
-        private const string EIGTHDOT = "1/8.";
-        private const string SIXTEENHT = "1/16";
-        private const string SIXTEENHTDOT = "1/16.";
+        private const string EIGHTH = "1/8";
+        private const string EIGHTHDOT = "1/8.";
+        private const string SIXTEENTH = "1/16";
+        private const string SIXTEENTHDOT = "1/16.";
 
         /// <summary>
-        /// Returns seconds despite the ms variable name. The quarter note equals one beat: 60 /
-        /// Tempo. At 80 bpm, a quarter note lasts 0.75 s, a half note 1.5 s and a dotted eighth
-        /// 0.5625 s. Strings outside the listed constants return 0.
+        /// Returns seconds. The quarter note equals one beat: 60 / Tempo. At 80 bpm, a quarter note
+        /// lasts 0.75 s, a half note 1.5 s and a dotted eighth 0.5625 s. Strings outside the listed
+        /// constants return 0.
         /// </summary>
         public static double GetDuration(string noteType)
         {
@@ -627,48 +627,48 @@ namespace Edu.Library
             var d0_5 = u / 2;
             var d0_25 = d0_5 / 2;
 
-            var ms = 0.0;
+            var seconds = 0.0;
 
             switch (noteType)
             {
                 case WHOLE:
-                    ms = u * 4;
+                    seconds = u * 4;
                     break;
 
                 case HALF:
-                    ms = d1;
+                    seconds = d1;
                     break;
 
                 case HALFDOT:
-                    ms = 1.5 * d1;
+                    seconds = 1.5 * d1;
                     break;
 
                 case FOURTH:
-                    ms = u;
+                    seconds = u;
                     break;
 
                 case FOURTHDOT:
-                    ms = u * 1.5;
+                    seconds = u * 1.5;
                     break;
 
-                case EIGHT:
-                    ms = d0_5;
+                case EIGHTH:
+                    seconds = d0_5;
                     break;
 
-                case EIGTHDOT:
-                    ms = 1.5 * d0_5;
+                case EIGHTHDOT:
+                    seconds = 1.5 * d0_5;
                     break;
 
-                case SIXTEENHT:
-                    ms = d0_25;
+                case SIXTEENTH:
+                    seconds = d0_25;
                     break;
 
-                case SIXTEENHTDOT:
-                    ms = 1.5 * d0_25;
+                case SIXTEENTHDOT:
+                    seconds = 1.5 * d0_25;
                     break;
             }
 
-            return ms;
+            return seconds;
         }
 
         public static void Pause(int ms)
@@ -699,10 +699,10 @@ namespace Edu.Library
             Beep(frequency, duration);
         }
 
-        public static void Beep(int requency, string noteType, int octave)
+        public static void Beep(int frequency, string noteType, int octave)
         {
             var seconds = GetDuration(noteType);
-            Beep(requency, seconds, octave);
+            Beep(frequency, seconds, octave);
         }
 
         public static void DO(string noteType = "1/4")
