@@ -63,7 +63,7 @@ partial class InputBooleanDialog
       labelMessage.Size = new Size(774, 43);
       labelMessage.TabIndex = 2;
       labelMessage.Text = "Message";
-      labelMessage.Click += label1_Click;
+      labelMessage.Click += labelMessage_Click;
       // 
       // buttonStop
       // 
@@ -122,7 +122,7 @@ partial class InputBooleanDialog
       Name = "InputBooleanDialog";
       StartPosition = FormStartPosition.CenterParent;
       Text = "Read Text";
-      Load += InputText_Load;
+      Load += InputBooleanDialog_Load;
       ResumeLayout(false);
       PerformLayout();
   }

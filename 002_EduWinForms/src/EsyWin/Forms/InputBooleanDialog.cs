@@ -8,7 +8,7 @@ namespace Edu.WinForms.EsyWin.Forms
       InitializeComponent();
     }
 
-    private void InputText_Load(object sender, EventArgs e)
+    private void InputBooleanDialog_Load(object sender, EventArgs e)
     {
 
     }
@@ -26,7 +26,7 @@ namespace Edu.WinForms.EsyWin.Forms
     }
     #endregion
 
-    private void label1_Click(object sender, EventArgs e)
+    private void labelMessage_Click(object sender, EventArgs e)
     {
       
     }

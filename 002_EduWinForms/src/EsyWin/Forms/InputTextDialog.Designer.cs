@@ -64,7 +64,7 @@ partial class InputTextDialog
     labelMessage.Size = new Size(774, 43);
     labelMessage.TabIndex = 2;
     labelMessage.Text = "Message";
-    labelMessage.Click += label1_Click;
+    labelMessage.Click += labelMessage_Click;
     // 
     // buttonStop
     // 

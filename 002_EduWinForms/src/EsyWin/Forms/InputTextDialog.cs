@@ -25,7 +25,7 @@ namespace Edu.WinForms.EsyWin.Forms
     }
     #endregion
 
-    private void label1_Click(object sender, EventArgs e)
+    private void labelMessage_Click(object sender, EventArgs e)
     {
       
     }
